@@ -3,6 +3,8 @@ namespace BRIRETO
     using System.Drawing;
     using System.Windows.Forms;
 
+    public delegate void Evento_BottoneMega(int indice);
+
     public partial class BottoneMega : UserControl
     {
 

@@ -117,10 +117,9 @@ namespace BRIRETO
                     break;
                 }
 
-                // X numbers the items of one ticket from 0 in file order. It is incremented before
-                // the extras are added, so an item's extras carry X+1, not the item's own number.
+                // X numbers the items of one ticket from 0 in file order. It is incremented after
+                // the extras are added, so an item's extras carry the item's own number.
                 STORICO st = new STORICO(nome, X, numero, data, tavolo);
-                X++;
 
                 string[] array_s = s.Split(';');
                 st.Indice = int.Parse(array_s[0]);
@@ -155,6 +154,7 @@ namespace BRIRETO
                         StoricoEstensioni.Add(se);
                     }
                 }
+                X++;
             }
             Read_Text.Close();
         }

@@ -58,11 +58,15 @@ namespace BRIRETO
                 string[] d = linea.Split(';');
 
                 // Each line is year;number;code;day;day;... with at least two fields, or parsing
-                // throws. Field 2 (the code) is also stored as a day.
+                // throws. The days start at field 3, written day/month, and are stored as
+                // yyyy-MM-dd (15/4 of 2025 becomes 2025-04-15) to match the dates of Storico.
                 PER_FESTA_GIORNI pf = new PER_FESTA_GIORNI(d[0].Trim(), Int32.Parse(d[1].Trim()));
 
-                for (int i = 2; i < d.Length; i++)
-                    pf.GIORNI.Add(d[0] + "-" + d[i].Trim());
+                for (int i = 3; i < d.Length; i++)
+                {
+                    string[] gm = d[i].Trim().Split('/');
+                    pf.GIORNI.Add(d[0].Trim() + "-" + gm[1].PadLeft(2, '0') + "-" + gm[0].PadLeft(2, '0'));
+                }
 
                 GIORNI_FESTA.Add(pf);
             }
@@ -148,6 +152,7 @@ namespace BRIRETO
             for (i = 0; i < GIORNI_FESTA.Count; i++)
             {
                 quantita = 0;
+                prezzo = "";
                 for (j = 0; j < P.Storico.Count; j++)
                     for (k = 0; k < GIORNI_FESTA[i].GIORNI.Count; k++)
                         if (GIORNI_FESTA[i].GIORNI[k] == P.Storico[j].Data.Substring(0, 10))
@@ -155,8 +160,8 @@ namespace BRIRETO
                               {
                                     quantita += P.Storico[j].Quantita;
                                     // The price shown is the one from the last matching Storico
-                                    // row, not a sum. It is not reset between festivals, so a
-                                    // festival with no sales shows the previous festival's price.
+                                    // row, not a sum. It is reset for each festival, so a
+                                    // festival with no sales shows no price.
                                     prezzo = P.Storico[j].Prezzo.ToString();
                               }         
 

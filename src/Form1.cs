@@ -842,7 +842,7 @@ namespace BRIRETO
 
 		private void immaginiToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Immagini immagini = new Immagini();
+			SoloBottoni_Edit immagini = new SoloBottoni_Edit();
             immagini.ShowDialog();
 		}
 

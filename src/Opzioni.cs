@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BRIRETO
+{
+    public class Opzioni : Form
+    {
+        public Opzioni()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BRIRETO
+{
+    public class Articoli : Form
+    {
+        public Articoli()
+        {
+        }
+    }
+}

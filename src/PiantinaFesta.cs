@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BRIRETO
+{
+    public class PiantinaFesta : Form
+    {
+        public PiantinaFesta()
+        {
+        }
+    }
+}
