@@ -195,13 +195,14 @@ namespace BRIRETO
 
         /// <summary>
         /// Proposes the next free index as one more than the highest index in the list. With
-        /// indices 0, 3 and 7 it proposes 8. On an empty list the loop never runs, so -1 is
+        /// indices 0, 3 and 7 it proposes 8. On an empty list the loop never runs, so 0 is
         /// proposed.
         /// </summary>
         private void nuovoArticoloToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Starting at -1 lets the first entry met always raise the value, whatever its index.
-            int i, indice = -1;
+            // Starting at 0 makes 0 the first index of an empty list; any entry met at or above
+            // the value raises it.
+            int i, indice = 0;
             String descrizione = "";
             if (TIPOLOGIA == 1)
             {

@@ -195,10 +195,9 @@ namespace BRIRETO
                 if (ArticoliMenu[i].Scorta > 0)
                 {
 
-                    // The article's Portata value is used as a position in Portate, not matched
-                    // against PORTATA.Indice. Portata.csv must list courses so that each position
-                    // equals its index, for example the course at position 3 has Indice 3.
-                    SOLO_BOTTONI_TAB sbt = new SOLO_BOTTONI_TAB(ArticoliMenu[i].Indice, "", Portate[ArticoliMenu[i].Portata].Descrizione, ArticoliMenu[i].Descrizione, false);
+                    // The article's course is looked up by PORTATA.Indice, whatever the course's
+                    // position in Portata.csv.
+                    SOLO_BOTTONI_TAB sbt = new SOLO_BOTTONI_TAB(ArticoliMenu[i].Indice, "", Portate.Find(p => p.Indice == ArticoliMenu[i].Portata).Descrizione, ArticoliMenu[i].Descrizione, false);
 
                     SOLO_BOTTONI_Tabella.Add(sbt);
                 }
@@ -235,9 +234,17 @@ namespace BRIRETO
             // the text box, radioButton2 toggles the line break, and radioButton1 picks an image.
             if (radioButton3.Checked == true)
             {
-                // With no row selected, SelectedIndices[0] throws here, because this branch has no
-                // try block, unlike the other two.
-                int s = Lista.SelectedIndices[0];
+                // With no row selected, SelectedIndices[0] throws and the click ends, as in the
+                // other two branches.
+                int s;
+                try
+                {
+                    s = Lista.SelectedIndices[0];
+                }
+                catch
+                {
+                    return;
+                }
 
                 textBox_Descrizione.Text = Lista.Items[s].SubItems[3].Text;
             }
