@@ -8,15 +8,6 @@ namespace BRIRETO.Tests
 {
     public class AvvioEUtilitaTest : Prova
     {
-        static string D(double d) { return d.ToString(); }
-
-        /// <summary>Scrive un ticket: intestazione giorno;nome;tavolo;ticket e le righe date.</summary>
-        static void Ticket(string cartella, string ticket, string giorno, string nome, string tavolo, params string[] righe)
-        {
-            Directory.CreateDirectory(cartella);
-            File.WriteAllLines(Path.Combine(cartella, ticket + ".tk"), new[] { giorno + ";" + nome + ";" + tavolo + ";" + ticket }.Concat(righe));
-        }
-
         /// <summary>I due ticket di 2015-04-15 (venerdi') e uno del 2015-04-19.</summary>
         void DueGiorni()
         {
@@ -87,11 +78,7 @@ namespace BRIRETO.Tests
             DueGiorni();
             Form1 f = new Form1();
             string giorno = Path.Combine(Cartella, "2015-04-15.tk");
-            Dialogo<Form>(() => Clicca(f, "ricalcolaTotaleToolStripMenuItem"), d =>
-            {
-                Campo<FolderBrowserDialog>(f, "folderBrowserDialogGiorno").SelectedPath = giorno;
-                d.AcceptButton.PerformClick();
-            });
+            RicalcolaTotale(f, giorno);
             string[] righe = File.ReadAllLines(Path.Combine(giorno, "_NuovoTotale.tot")).OrderBy(s => s).ToArray();
             Assert.Equal(new[] {
                 "2015-04-15 20:00:00;1;3;1;" + D(6) + ";2",

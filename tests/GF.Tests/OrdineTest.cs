@@ -7,8 +7,6 @@ namespace BRIRETO.Tests
 {
     public class OrdineTest : Prova
     {
-        static string D(double d) { return d.ToString(); }
-
         Form1 f;
 
         public OrdineTest()

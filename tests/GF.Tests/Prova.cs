@@ -33,6 +33,25 @@ namespace BRIRETO.Tests
             try { Directory.Delete(Cartella, true); } catch { }
         }
 
+        protected static string D(double d) { return d.ToString(); }
+
+        /// <summary>Scrive un ticket: intestazione giorno;nome;tavolo;ticket e le righe date.</summary>
+        protected static void Ticket(string cartella, string ticket, string giorno, string nome, string tavolo, params string[] righe)
+        {
+            Directory.CreateDirectory(cartella);
+            File.WriteAllLines(Path.Combine(cartella, ticket + ".tk"), new[] { giorno + ";" + nome + ";" + tavolo + ";" + ticket }.Concat(righe));
+        }
+
+        /// <summary>Utilita' > Ricalcola Totale, scegliendo la cartella del giorno data.</summary>
+        protected static void RicalcolaTotale(Form1 f, string giorno)
+        {
+            Dialogo<Form>(() => Clicca(f, "ricalcolaTotaleToolStripMenuItem"), d =>
+            {
+                Campo<FolderBrowserDialog>(f, "folderBrowserDialogGiorno").SelectedPath = giorno;
+                d.AcceptButton.PerformClick();
+            });
+        }
+
         protected static T Campo<T>(object o, string nome)
         {
             return (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
