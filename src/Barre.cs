@@ -1020,6 +1020,7 @@ namespace BRIRETO
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pictureBox1.TabIndex = 1;
             this.pictureBox1.TabStop = false;
+            this.pictureBox1.Resize += new System.EventHandler(this.pictureBox1_Resize);
             // 
             // Barre
             // 
@@ -1028,6 +1029,7 @@ namespace BRIRETO
             this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.pictureBox1);
             this.Name = "Barre";
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Barre_Paint);
             this.Size = new System.Drawing.Size(637, 336);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

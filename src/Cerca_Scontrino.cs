@@ -176,7 +176,7 @@ namespace BRIRETO
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.button_Cerca;
-            this.ClientSize = new System.Drawing.Size(472, 375);
+            this.ClientSize = new System.Drawing.Size(472, 390);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Cerca scontrino";

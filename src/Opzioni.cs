@@ -136,7 +136,7 @@ namespace BRIRETO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(392, 135);
+            this.ClientSize = new System.Drawing.Size(392, 150);
             this.ControlBox = false;
             this.Controls.Add(this.checkBox_CopiaCliente);
             this.Controls.Add(this.label1);

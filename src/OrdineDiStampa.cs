@@ -175,7 +175,7 @@ namespace BRIRETO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(342, 318);
+            this.ClientSize = new System.Drawing.Size(342, 333);
             this.ControlBox = false;
             this.Controls.Add(this.listBox_Portate);
             this.Controls.Add(this.button_Su);

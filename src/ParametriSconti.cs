@@ -305,7 +305,7 @@ namespace BRIRETO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(415, 330);
+            this.ClientSize = new System.Drawing.Size(415, 345);
             this.ControlBox = false;
             this.Controls.Add(this.textBox_Portata);
             this.Controls.Add(this.textBox_Indice);

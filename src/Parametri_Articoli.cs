@@ -432,7 +432,7 @@ namespace BRIRETO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(780, 430);
+            this.ClientSize = new System.Drawing.Size(780, 445);
             this.ControlBox = false;
             this.Controls.Add(this.textBox_Indice);
             this.Controls.Add(this.textBox_Descrizione);

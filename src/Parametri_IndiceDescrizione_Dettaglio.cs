@@ -138,7 +138,7 @@ namespace BRIRETO
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.button_Annulla;
-            this.ClientSize = new System.Drawing.Size(352, 102);
+            this.ClientSize = new System.Drawing.Size(352, 117);
             this.ControlBox = false;
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);

@@ -44,6 +44,7 @@ namespace BRIRETO
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.pictureBox1);
             this.Name = "UserControl1";
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Linee_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 

@@ -250,7 +250,7 @@ namespace BRIRETO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(556, 440);
+            this.ClientSize = new System.Drawing.Size(556, 455);
             this.Text = "Totale per giorno";
             this.Controls.Add(this.listBox_Giorni);
             this.Controls.Add(this.listView_Totali);
