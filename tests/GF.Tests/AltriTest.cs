@@ -34,7 +34,7 @@ namespace BRIRETO.Tests
         public void ImpostaMonitorsScriveGFpos()
         {
             Form1 f = new Form1();
-            Dialogo<Comandi>(() => Clicca(f, "impostaFullscreenToolStripMenuItem"), c => Clicca(c, "button_Salva"));
+            Dialogo<Comandi>(() => Clicca(f, "impostaFullscreenToolStripMenuItem"), m => Clicca(m, "button_Salva"));
             Rectangle a = Screen.AllScreens.First().WorkingArea, c = Screen.AllScreens.Last().WorkingArea;
             Assert.Equal(new[] { a.X, a.Y, a.Width, a.Height, c.X, c.Y, c.Width, c.Height }.Select(n => n.ToString()), File.ReadAllLines("GF.pos"));
             Form1 g = new Form1();
