@@ -22,7 +22,7 @@ namespace BRIRETO
         private void listBox_Giorni_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (listBox_Giorni.SelectedItem == null) return;
-            List<ARTICOLI> articoli = View_Portate.LeggiArticoli();
+            List<ARTICOLI> articoli = Articoli.LeggiArticoli();
             List<PORTATA> portate = OrdineDiStampa.Leggi("Portata.csv");
             List<TOTALI_VENDUTI_PER_GIORNO> righe = new List<TOTALI_VENDUTI_PER_GIORNO>();
             foreach (string[] d in View_Portate.LeggiTotale(P, listBox_Giorni.SelectedItem.ToString()))

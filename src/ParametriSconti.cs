@@ -13,7 +13,7 @@ namespace BRIRETO
     {
         #region "DICHIARAZIONE DELLE VARIABILI PRIVATE"
 
-        private List<SCONTI> sconti = new List<SCONTI>();
+        private List<SCONTI> sconti;
 
         #endregion
 
@@ -22,7 +22,7 @@ namespace BRIRETO
         public ParametriSconti()
         {
             InitializeComponent();
-            CaricaSconti();
+            sconti = LeggiSconti();
             visualizzaDati();
         }
 
@@ -30,17 +30,17 @@ namespace BRIRETO
 
         #region "CARICA COLLEZIONE"
 
-        private void CaricaSconti()
+        /// <summary>
+        /// Every line of Sconti.csv read with SCONTI(string[]). A missing file gives an empty
+        /// list, and the first Salva creates it.
+        /// </summary>
+        public static List<SCONTI> LeggiSconti()
         {
-            String contenuto_file;
-            FileInfo fInfo = new FileInfo("Sconti.csv");
-            // A missing file leaves the list empty, and the first Salva creates it.
-            if (!fInfo.Exists) return;
-
-            StreamReader Stream1 = fInfo.OpenText();
-            while ((contenuto_file = Stream1.ReadLine()) != null)
-                sconti.Add(new SCONTI(contenuto_file.Split(';')));
-            Stream1.Close();
+            List<SCONTI> l = new List<SCONTI>();
+            if (File.Exists("Sconti.csv"))
+                foreach (String s in File.ReadAllLines("Sconti.csv"))
+                    l.Add(new SCONTI(s.Split(';')));
+            return l;
         }
 
         #endregion

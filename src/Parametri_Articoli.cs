@@ -13,7 +13,7 @@ namespace BRIRETO
     {
         #region "DICHIARAZIONE DELLE VARIABILI PRIVATE"
 
-        private List<ARTICOLI> articoli = new List<ARTICOLI>();
+        private List<ARTICOLI> articoli;
 
         #endregion
 
@@ -22,7 +22,7 @@ namespace BRIRETO
         public Articoli()
         {
             InitializeComponent();
-            CaricaArticoli();
+            articoli = LeggiArticoli();
             visualizzaDati();
         }
 
@@ -30,17 +30,17 @@ namespace BRIRETO
 
         #region "CARICA COLLEZIONE"
 
-        private void CaricaArticoli()
+        /// <summary>
+        /// Every line of Articoli.csv read with ARTICOLI(string[]), in file order. A missing file
+        /// gives an empty list, and the first Salva creates it.
+        /// </summary>
+        public static List<ARTICOLI> LeggiArticoli()
         {
-            String contenuto_file;
-            FileInfo fInfo = new FileInfo("Articoli.csv");
-            // A missing file leaves the list empty, and the first Salva creates it.
-            if (!fInfo.Exists) return;
-
-            StreamReader Stream1 = fInfo.OpenText();
-            while ((contenuto_file = Stream1.ReadLine()) != null)
-                articoli.Add(new ARTICOLI(contenuto_file.Split(';')));
-            Stream1.Close();
+            List<ARTICOLI> l = new List<ARTICOLI>();
+            if (File.Exists("Articoli.csv"))
+                foreach (String s in File.ReadAllLines("Articoli.csv"))
+                    l.Add(new ARTICOLI(s.Split(';')));
+            return l;
         }
 
         #endregion

@@ -47,15 +47,6 @@ namespace BRIRETO
             return righe;
         }
 
-        public static List<ARTICOLI> LeggiArticoli()
-        {
-            List<ARTICOLI> articoli = new List<ARTICOLI>();
-            if (File.Exists("Articoli.csv"))
-                foreach (string s in File.ReadAllLines("Articoli.csv"))
-                    articoli.Add(new ARTICOLI(s.Split(';')));
-            return articoli;
-        }
-
         /// <summary>
         /// Prints the rows of the list, column by column, under Form1.DescrizioneFESTA and the
         /// day, on as many pages as they take.
@@ -113,7 +104,7 @@ namespace BRIRETO
             }
             totali.Sort(new SortByTotaliVenduti());
 
-            List<ARTICOLI> articoli = LeggiArticoli();
+            List<ARTICOLI> articoli = Articoli.LeggiArticoli();
             List<PORTATA> portate = OrdineDiStampa.Leggi("Portata.csv");
             listView_Totali.Items.Clear();
             double giorno = 0, portata = 0;
