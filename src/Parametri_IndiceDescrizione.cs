@@ -627,7 +627,7 @@ namespace BRIRETO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(398, 396);
+            this.ClientSize = new System.Drawing.Size(398, 411);
             this.ControlBox = false;
             this.Controls.Add(this.button_Chiudi);
             this.Controls.Add(this.button_Salva);

@@ -54,6 +54,10 @@ namespace BRIRETO
         public static void StampaLista(Form1 P, string giorno, ListView lista)
         {
             int riga = 0;
+            int[] larghezze = new int[lista.Columns.Count];
+            foreach (ListViewItem i in lista.Items)
+                for (int c = 0; c < larghezze.Length; c++)
+                    larghezze[c] = Math.Max(larghezze[c], i.SubItems[c].Text.Length + 2);
             PrintDocument pd = new PrintDocument();
             pd.PrintPage += (s, e) =>
             {
@@ -62,12 +66,13 @@ namespace BRIRETO
                 e.Graphics.DrawString(P.DescrizioneFESTA + "   " + giorno, new Font("Courier New", 12, FontStyle.Bold), Brushes.Black, e.MarginBounds.Left, y);
                 for (y += 2 * h; riga < lista.Items.Count && y + h < e.MarginBounds.Bottom; riga++, y += h)
                 {
-                    float x = e.MarginBounds.Left;
+                    string testo = "";
                     for (int c = 0; c < lista.Columns.Count; c++)
                     {
-                        e.Graphics.DrawString(lista.Items[riga].SubItems[c].Text, font, Brushes.Black, x, y);
-                        x += lista.Columns[c].Width;
+                        string t = lista.Items[riga].SubItems[c].Text;
+                        testo += lista.Columns[c].TextAlign == HorizontalAlignment.Right ? t.PadLeft(larghezze[c]) : t.PadRight(larghezze[c]);
                     }
+                    e.Graphics.DrawString(testo, font, Brushes.Black, e.MarginBounds.Left, y);
                 }
                 e.HasMorePages = riga < lista.Items.Count;
             };
