@@ -133,8 +133,8 @@ namespace BRIRETO
 		
 			// A vertical guide line is drawn after every numRigheVerticali-th bar, counting from
 			// bar 0, but never after the last bar. Integer division makes the test true only for
-			// multiples.
-			if ((colonna/numRigheVerticali*numRigheVerticali) ==colonna)
+			// multiples; with numRigheVerticali 0 no guide line is drawn.
+			if (numRigheVerticali != 0 && (colonna/numRigheVerticali*numRigheVerticali) ==colonna)
 				if (colonna != numeroColonne-1)
 					og.DrawLine(new Pen(coloreLineeVerticali), x+graficoX + (float)largCol , (float)graficoY+1, 
 					x+graficoX + (float)largCol , (float)graficoY+(float)graficoAltezza-1);
@@ -386,8 +386,8 @@ namespace BRIRETO
 
 			// The 4x4 tile of diagonal strokes in coloreDelOmbra is repeated by a TextureBrush to
 			// give a hatched shadow, offset by 'ombra' pixels. The legend shadows below reuse this
-			// same tile.
-			if (ombreggia)
+			// same tile, so it is made whenever either shadow is on.
+			if (ombreggia || ombreggiaLegenda)
 			{
 				//#1 disegna SFUMATURA
 				bmOmbra = new Bitmap (4,4);
@@ -396,7 +396,8 @@ namespace BRIRETO
 				ogOmbra.DrawLine(penOmbra,0,0,(int)3,(int)3);
 				ogOmbra.DrawLine(penOmbra,0,2,(int)1,(int)3);
 				ogOmbra.DrawLine(penOmbra,2,0,(int)3,(int)1);
-				og.FillRectangle(new TextureBrush (bmOmbra),(float)(graficoX+ombra),(float)(graficoY+ombra),(float)graficoLarghezza,(float)graficoAltezza);
+				if (ombreggia)
+					og.FillRectangle(new TextureBrush (bmOmbra),(float)(graficoX+ombra),(float)(graficoY+ombra),(float)graficoLarghezza,(float)graficoAltezza);
 			}
 			// disegna front del grafico
 			i = 0;
@@ -622,7 +623,10 @@ namespace BRIRETO
 							}
 						}
 					}
+					Image vecchiaLegenda = pictureBox2.Image;
 					pictureBox2.Image = bmLegenda;
+					if (vecchiaLegenda != null) vecchiaLegenda.Dispose();
+					ogLegenda.Dispose();
 				}
 			}
 		
@@ -643,8 +647,11 @@ namespace BRIRETO
 				og.RotateTransform(270,MatrixOrder.Prepend);
 				og.DrawString(testoSinistra,f3,new SolidBrush(coloreTestoSinistra),(-1)*(graficoAltezza+graficoY),-95);
 			}
+			// The previous bitmaps are released once the new ones are shown.
+			Image vecchia = pictureBox1.Image;
 			pictureBox1.Image = bm;
-			
+			if (vecchia != null) vecchia.Dispose();
+			og.Dispose();
 
         }
 

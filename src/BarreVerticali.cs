@@ -73,7 +73,10 @@ namespace BRIRETO
             gg.DrawLine(p, 2, 0, 3, 1);
             // Drawn before the legend panel, which sits 10 px up and left of it, so only a hatched
             // shadow shows at the right and bottom.
-            g1.FillRectangle(new TextureBrush(bmT), 15, 15, largLegenda + Htitolo * 2, 1080 - 21);
+            using (TextureBrush tb = new TextureBrush(bmT))
+                g1.FillRectangle(tb, 15, 15, largLegenda + Htitolo * 2, 1080 - 21);
+            gg.Dispose();
+            bmT.Dispose();
 
             // Disegno i colori della leggenda piu' il riquadro che delimita la leggenda
             g1.FillRectangle(new SolidBrush(Color.DarkBlue), 5, 5, largLegenda + Htitolo * 2, 1080 - 21);
@@ -145,10 +148,17 @@ namespace BRIRETO
 
                 Bitmap bmDescrizione = testoSottoColonne(Colonne[i].Descrizione, f3);
                 g1.DrawImage(bmDescrizione, X, H2);
+                bmDescrizione.Dispose();
             }
 
             g1.Dispose();
+            f.Dispose();
+            f2.Dispose();
+            f3.Dispose();
+            // The previous picture is released once the new one is shown.
+            Image vecchia = this.pictureBox1.Image;
             this.pictureBox1.Image = bm;
+            if (vecchia != null) vecchia.Dispose();
         }
 
         private Bitmap testoSottoColonne(string t, Font f)
@@ -160,7 +170,7 @@ namespace BRIRETO
             // Applied after the rotation, so the shift follows the slanted text axes.
             gXXX.TranslateTransform(20, -20);
             gXXX.DrawString(t, f, new SolidBrush(Color.Black), 0, 0);
-
+            gXXX.Dispose();
 
             return bm1;
         }

@@ -147,9 +147,12 @@ namespace BRIRETO
             // at y=40, just under the heading at y=20.
             g.DrawString(testo, f, new SolidBrush(Color.Black), (w - size.Width) / 2, 40);
             g.Dispose();
-            // Each call creates a new bitmap, fonts, brushes and pen; only the Graphics object is
-            // disposed here.
+            f.Dispose();
+            font.Dispose();
+            // The previous number's bitmap is released once the new one is shown.
+            Image vecchia = pictureBox_EliminaCoda.Image;
             pictureBox_EliminaCoda.Image = b;
+            if (vecchia != null) vecchia.Dispose();
         }
 
 

@@ -90,7 +90,8 @@ namespace BRIRETO
             {
                 string[] d = linea.Split(';');
 
-                Portata.Add(new PORTATA(d));
+                if (linea.Trim() != "")
+                    Portata.Add(new PORTATA(d));
             }
             sr.Close();
 
@@ -137,6 +138,10 @@ namespace BRIRETO
 
         private void listBox_Piatti_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Clearing the dishes for another course leaves no selection.
+            if (listBox_Piatti.SelectedItem == null)
+                return;
+
             listBoxTotali.Items.Clear();
 
             string anno = "";

@@ -23,9 +23,9 @@ namespace BRIRETO {
             Portata = m.Portata;
             ScontrinoCliente = m.ScontrinoCliente;
             ScontrinoCucina = m.ScontrinoCucina;
-            // The extension list is shared with the source, not copied, so a note or supplement
-            // changed on one line shows on both.
-            Altro = m.Altro;
+            // Each extension is copied, so a note or supplement changed on one line stays there.
+            foreach (ESTENSIONE_ARTICOLO_MENU a in m.Altro)
+                Altro.Add(new ESTENSIONE_ARTICOLO_MENU { Commento = a.Commento, Supplemento = a.Supplemento, Prezzo = a.Prezzo });
             Note = m.Note;
             // Assigning through Quantita rather than qta makes Totale be recomputed.
             Quantita = m.qta;

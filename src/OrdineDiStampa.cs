@@ -32,15 +32,16 @@ namespace BRIRETO
         }
 
         /// <summary>
-        /// Reads a file of "Indice;Descrizione" lines with PORTATA(string[]); a missing file gives
-        /// an empty list.
+        /// Reads a file of "Indice;Descrizione" lines with PORTATA(string[]), skipping blank ones; a
+        /// missing file gives an empty list.
         /// </summary>
         public static List<PORTATA> Leggi(String file)
         {
             List<PORTATA> l = new List<PORTATA>();
             if (!File.Exists(file)) return l;
             foreach (String s in File.ReadAllLines(file))
-                l.Add(new PORTATA(s.Split(';')));
+                if (s.Trim() != "")
+                    l.Add(new PORTATA(s.Split(';')));
             return l;
         }
 

@@ -74,7 +74,8 @@ namespace BRIRETO
                 // Each line is split on ';'. Salva writes lines as "index;description", so the two
                 // stay in step. A description that contains ';' would come back as extra fields.
                 riga = contenuto_file.Split(';');
-                portata.Add(new PORTATA(riga));
+                if (contenuto_file.Trim() != "")
+                    portata.Add(new PORTATA(riga));
             }
 
             Stream1.Close();

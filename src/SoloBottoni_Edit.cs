@@ -151,17 +151,17 @@ namespace BRIRETO
 
                 dati = s.Split(new char[] { ';' });
 
-                // Every line becomes a course, with no blank-line check. An empty line reaches
-                // PORTATA(string[]), and int.Parse throws there.
-                Portate.Add(new PORTATA(dati));
+                // Every non-blank line becomes a course; a blank one, such as a last empty line,
+                // is skipped.
+                if (s.Trim() != "")
+                    Portate.Add(new PORTATA(dati));
             }
 
             sr.Close();
         }
 
         /// <summary>
-        /// Rebuilds every row from the table. Any row order set only in the ListView by SU or GIU
-        /// is lost on the next rebuild.
+        /// Rebuilds every row from the table, which SU and GIU keep in the ListView's order.
         /// </summary>
         void Visualizza()
         {
@@ -257,9 +257,8 @@ namespace BRIRETO
                 {
                     s = Lista.SelectedIndices[0];
 
-                    // Rows are matched to the table by Numero, not by position, because SU and GIU
-                    // reorder only the ListView. If two rows share a Numero, only the first match
-                    // is changed.
+                    // Rows are matched to the table by Numero, not by position. If two rows share a
+                    // Numero, only the first match is changed.
                     a = int.Parse(Lista.Items[s].SubItems[0].Text);
                 }
                 catch
@@ -338,8 +337,7 @@ namespace BRIRETO
             for (int i = 0; i < SOLO_BOTTONI_Tabella.Count; i++)
                 if (SOLO_BOTTONI_Tabella[i].Numero == a)
                 {
-                    // Removal goes through the table, then the view is rebuilt from it. This also
-                    // undoes any unsaved SU or GIU moves.
+                    // Removal goes through the table, then the view is rebuilt from it.
                     SOLO_BOTTONI_Tabella.RemoveAt(i);
                     break;
                 }
@@ -387,10 +385,10 @@ namespace BRIRETO
             // The first row cannot move up.
             if (indice == 0) return;
 
-            // Rows are swapped cell by cell on their text only. The table behind the list keeps
-            // its old order.
+            // Rows are swapped cell by cell on their text, and in the table behind the list.
             for (int i = 0; i < 5; i++)
                 s[i] = Lista.Items[indice - 1].SubItems[i].Text;
+            SOLO_BOTTONI_Tabella.Reverse(indice - 1, 2);
 
             for (int i = 0; i < 5; i++)
             {
@@ -417,6 +415,7 @@ namespace BRIRETO
 
             for (int i = 0; i < 5; i++)
                 s[i] = Lista.Items[indice + 1].SubItems[i].Text;
+            SOLO_BOTTONI_Tabella.Reverse(indice, 2);
 
             for (int i = 0; i < 5; i++)
             {

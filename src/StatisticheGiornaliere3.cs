@@ -58,7 +58,8 @@ namespace BRIRETO
 
                 dati = s.Split(new char[] { ';' });
 
-                Portata.Add(new PORTATA(dati));
+                if (s.Trim() != "")
+                    Portata.Add(new PORTATA(dati));
             }
 
             sr.Close();

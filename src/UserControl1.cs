@@ -85,10 +85,10 @@ namespace BRIRETO
             float startX, startY, endX, endY, tratto, yMaxVisibile;
             PointF P = new PointF();
 
-            // The image is 4 pixels smaller than the picture box, and a new bitmap is made on
-            // every redraw so it follows the current size.
-            altezza = pictureBox1.Height - 4;
-            larghezza = pictureBox1.Width - 4;
+            // The image is 4 pixels smaller than the picture box, but at least 1 pixel, and a new
+            // bitmap is made on every redraw so it follows the current size.
+            altezza = Math.Max(1, pictureBox1.Height - 4);
+            larghezza = Math.Max(1, pictureBox1.Width - 4);
             bm = new Bitmap((int)larghezza, (int)altezza);
             og = Graphics.FromImage(bm);
             Font f = new Font("courier new", dimensioneFont, stilefont1, GraphicsUnit.Pixel);
@@ -106,6 +106,8 @@ namespace BRIRETO
                 if (P.X >= XMax) XMax = P.X;
                 if (P.Y >= YMax) YMax = P.Y;
             }
+            // With no value above zero the scale is taken as 1, so the curve is not divided by 0.
+            if (YMax == 0) YMax = 1;
 
             // impostazione degli assi
             X = larghezza / 10;
@@ -147,7 +149,12 @@ namespace BRIRETO
 
                 og.DrawLine(new Pen(Color.Red), X + startX, Y - startY, X + endX, Y - endY);
             }
+            // The previous bitmap is released once the new one is shown.
+            Image vecchia = pictureBox1.Image;
             pictureBox1.Image = bm;
+            if (vecchia != null) vecchia.Dispose();
+            og.Dispose();
+            f.Dispose();
         }
     }
 }

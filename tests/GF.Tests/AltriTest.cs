@@ -58,6 +58,18 @@ namespace BRIRETO.Tests
         }
 
         [Fact]
+        public void GraficiSenzaOmbraEPiccoli()
+        {
+            // Barre: legenda sotto con la sua ombra, senza l'ombra del grafico.
+            Barre b = new Barre { ombra = false, legendaAllineata = false };
+            b.addColonna(5, "a", "b", Color.Red);
+            b.visualizzaGrafico();
+            // Linee: un controllo piu' piccolo del margine.
+            UserControl1 u = new UserControl1 { Size = new Size(3, 3) };
+            u.visualizzaGrafico();
+        }
+
+        [Fact]
         public void VersioneMostraLaRelease()
         {
             Form1 f = new Form1();

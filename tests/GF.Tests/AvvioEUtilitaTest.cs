@@ -106,7 +106,7 @@ namespace BRIRETO.Tests
         public void StatisticheDalloStorico()
         {
             DueGiorni();
-            File.WriteAllLines("Portata.csv", new[] { "1;Primi", "2;Bevande" });
+            File.WriteAllLines("Portata.csv", new[] { "1;Primi", "2;Bevande", "" });
             File.WriteAllLines("Suddivisione_GiorniPerFesta.csv", new[] { "2015;1;AP;15/4", "2015;2;BX;19/4", "2016;1;AP;1/5" });
             Form1 f = new Form1();
             CreaStorico(f);

@@ -142,5 +142,16 @@ namespace BRIRETO.Tests
             nuovo.Close();
             Assert.Empty(f.MdiChildren);
         }
+
+        [Fact]
+        public void RigaCopiataHaIsuoiExtra()
+        {
+            MENUSCELTO riga = new MENUSCELTO(new ARTICOLI(new[] { "3", "Polenta", D(2.5), "10", "1", "0", "0" }));
+            MENUSCELTO copia = new MENUSCELTO(riga);
+            copia.Altro[0].Prezzo = 1;
+            copia.Quantita = 1;
+            riga.Quantita = 1;
+            Assert.Equal(new[] { 2.5, 3.5 }, new[] { riga.Totale, copia.Totale });
+        }
     }
 }

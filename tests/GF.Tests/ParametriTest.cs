@@ -38,6 +38,7 @@ namespace BRIRETO.Tests
         [Fact]
         public void PortataNuovaModificataEliminata()
         {
+            File.WriteAllLines("Portata.csv", new[] { "" });
             Form1 f = new Form1();
             Dialogo<Parametri_IndiceDescrizione>(() => Clicca(f, "portataToolStripMenuItem"), p =>
             {
@@ -93,7 +94,7 @@ namespace BRIRETO.Tests
         [Fact]
         public void ImmaginiNominaLaPortataGiustaESalva()
         {
-            File.WriteAllLines("Portata.csv", new[] { "1;Primi", "2;Bevande" });
+            File.WriteAllLines("Portata.csv", new[] { "1;Primi", "2;Bevande", "" });
             File.WriteAllLines("Articoli.csv", new[] { "3;Polenta;2;10;1;0;0", "5;Vino;1;10;2;0;0", "6;Finito;1;0;2;0;0" });
             Form1 f = new Form1();
             Dialogo<SoloBottoni_Edit>(() => Clicca(f, "immaginiToolStripMenuItem"), s =>
@@ -102,15 +103,21 @@ namespace BRIRETO.Tests
                 // Un clic che non seleziona righe non fa nulla.
                 s.GetType().GetMethod("Lista_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(s, new object[] { null, System.EventArgs.Empty });
+                // La polenta scende sotto il vino e poi va a capo: lo spostamento resta.
+                Campo<ListView>(s, "Lista").Items[0].Selected = true;
+                Clicca(s, "button_GIU");
+                Campo<RadioButton>(s, "radioButton2").Checked = true;
+                s.GetType().GetMethod("Lista_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(s, new object[] { null, System.EventArgs.Empty });
                 Clicca(s, "button_Salva");
             });
-            Assert.Equal(new[] { "3;;Primi;Polenta;False", "5;;Bevande;Vino;False" }, File.ReadAllLines("SoloBottoniTabella.csv"));
+            Assert.Equal(new[] { "5;;Bevande;Vino;False", "3;;Primi;Polenta;True" }, File.ReadAllLines("SoloBottoniTabella.csv"));
         }
 
         [Fact]
         public void OrdineDiStampaSpostaESalva()
         {
-            File.WriteAllLines("Portata.csv", new[] { "2;Secondi", "1;Primi", "3;Bevande" });
+            File.WriteAllLines("Portata.csv", new[] { "2;Secondi", "1;Primi", "3;Bevande", "" });
             File.WriteAllLines("OrdineDiStampa.csv", new[] { "3;Bevande" });
             Form1 f = new Form1();
             Dialogo<OrdineDiStampa>(() => Clicca(f, "ordineDiStampaToolStripMenuItem"), o =>

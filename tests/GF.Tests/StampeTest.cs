@@ -13,7 +13,7 @@ namespace BRIRETO.Tests
         public StampeTest()
         {
             File.WriteAllLines("Articoli.csv", new[] { "3;Polenta;" + D(2.5) + ";10;1;0;0", "5;Vino;" + D(1.5) + ";10;2;0;1", "6;Salsiccia;" + D(4) + ";10;1;0;0" });
-            File.WriteAllLines("Portata.csv", new[] { "1;Primi", "2;Bevande" });
+            File.WriteAllLines("Portata.csv", new[] { "1;Primi", "2;Bevande", "" });
             string giorno = Path.Combine(Cartella, "2025-04-15.tk");
             Ticket(giorno, "1", "2025-04-15 20:00:00", "Rossi", "4",
                 "3;Polenta;" + D(2.5) + ";10;1;0;0;" + D(6) + ";;2;;ragu';" + D(1) + ";;;0",
