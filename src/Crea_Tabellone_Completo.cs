@@ -53,12 +53,12 @@ namespace BRIRETO
             // Both CSV files are written with relative paths, so they go to the process's current
             // working directory and overwrite any earlier export.
             FileInfo fileExport = new FileInfo("Storico.csv");
-            StreamWriter Write_TextExport = fileExport.CreateText();
+            StreamWriter writer = fileExport.CreateText();
             for (int i = 0; i < Storico.Count; i++)
             {
                 // Fields are separated by semicolons without quoting, so a semicolon inside a
                 // name, description or comment shifts the columns for that row.
-                Write_TextExport.WriteLine(Storico[i].Ticket + ";" +
+                writer.WriteLine(Storico[i].Ticket + ";" +
                     Storico[i].NumeroScelta.ToString() + ";" +
                     Storico[i].Data + ";" +
                     Storico[i].Nome + ";" +
@@ -73,14 +73,14 @@ namespace BRIRETO
                     Storico[i].Quantita.ToString());
             }
 
-            Write_TextExport.Flush();
-            Write_TextExport.Close();
+            writer.Flush();
+            writer.Close();
 
             fileExport = new FileInfo("StoricoEstensioni.csv");
-            Write_TextExport = fileExport.CreateText();
+            writer = fileExport.CreateText();
             for (int i = 0; i < StoricoEstensioni.Count; i++)
             {
-                Write_TextExport.WriteLine(
+                writer.WriteLine(
                     StoricoEstensioni[i].Ticket + ";" +
                     StoricoEstensioni[i].NumeroScelta.ToString() + ";" +
                     StoricoEstensioni[i].Data + ";" +
@@ -89,29 +89,29 @@ namespace BRIRETO
                     StoricoEstensioni[i].Prezzo.ToString("N2"));
             }
 
-            Write_TextExport.Flush();
-            Write_TextExport.Close();
+            writer.Flush();
+            writer.Close();
 
         }
 
         /// <summary>
-        /// The first line of a ticket is the header: number;date;table;name. Each later line is one
+        /// The first line of a ticket is the header: giorno;nome;tavolo;ticket. Each later line is one
         /// item, and it ends at the end of the file.
         /// </summary>
         void caricaTicket(string nomeDelFileDelTicket)
         {
             FileInfo f = new FileInfo(nomeDelFileDelTicket);
-            StreamReader Read_Text = f.OpenText();
+            StreamReader reader = f.OpenText();
             // A ticket file with no lines makes ReadLine return null, and Split then throws.
-            string[] accoglienza = Read_Text.ReadLine().Split(';');
-            string numero = accoglienza[0];
-            string data = accoglienza[1];
-            string tavolo= accoglienza[2];
-            string nome = accoglienza[3];
+            string[] intestazione = reader.ReadLine().Split(';');
+            string giorno = intestazione[0];
+            string nome = intestazione[1];
+            string tavolo= intestazione[2];
+            string ticket = intestazione[3];
             int X = 0;
             while (true)
             {
-                string s = Read_Text.ReadLine();
+                string s = reader.ReadLine();
                 if (s == null)
                 {
                     break;
@@ -119,20 +119,20 @@ namespace BRIRETO
 
                 // X numbers the items of one ticket from 0 in file order. It is incremented after
                 // the extras are added, so an item's extras carry the item's own number.
-                STORICO st = new STORICO(nome, X, numero, data, tavolo);
+                STORICO st = new STORICO(ticket, X, giorno, nome, tavolo);
 
-                string[] array_s = s.Split(';');
-                st.Indice = int.Parse(array_s[0]);
-                st.Descrizione = array_s[1].Trim();
+                string[] campi = s.Split(';');
+                st.Indice = int.Parse(campi[0]);
+                st.Descrizione = campi[1].Trim();
                 // double.Parse and int.Parse use the current culture and throw on a malformed
                 // field, which stops the whole export.
-                st.Prezzo = double.Parse(array_s[2]);
-                st.Scorta = int.Parse(array_s[3]);
-                st.Portata = int.Parse(array_s[4]);
-                st.ScontrinoCliente = int.Parse(array_s[5]);
-                st.ScontrinoCucina = int.Parse(array_s[6]);
+                st.Prezzo = double.Parse(campi[2]);
+                st.Scorta = int.Parse(campi[3]);
+                st.Portata = int.Parse(campi[4]);
+                st.ScontrinoCliente = int.Parse(campi[5]);
+                st.ScontrinoCucina = int.Parse(campi[6]);
                 // Field 9 holds the quantity; fields 7 and 8 are not read.
-                st.Quantita = int.Parse(array_s[9]);
+                st.Quantita = int.Parse(campi[9]);
                 Storico.Add(st);
 
 
@@ -143,20 +143,20 @@ namespace BRIRETO
                 if (l < 0) l *= -1;
                 for (int c = 0; c < l; c++)
                 {
-                    string s1 = array_s[10 + c * 3].Trim();
-                    string s2 = array_s[11 + c * 3].Trim();
-                    double euro_s = double.Parse(array_s[12 + c * 3]);
+                    string commento = campi[10 + c * 3].Trim();
+                    string supplemento = campi[11 + c * 3].Trim();
+                    double prezzo = double.Parse(campi[12 + c * 3]);
                     // Extras whose comment and supplement are both blank and whose price is not
                     // positive are dropped.
-                    if (s1 != "" || s2 != "" || euro_s > 0.0)
+                    if (commento != "" || supplemento != "" || prezzo > 0.0)
                     {
-                        STORICO_ESTENSIONE se = new STORICO_ESTENSIONE(nome, X, numero, s1, s2, euro_s);
+                        STORICO_ESTENSIONE se = new STORICO_ESTENSIONE(ticket, X, giorno, commento, supplemento, prezzo);
                         StoricoEstensioni.Add(se);
                     }
                 }
                 X++;
             }
-            Read_Text.Close();
+            reader.Close();
         }
 
 
