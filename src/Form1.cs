@@ -67,7 +67,7 @@ namespace BRIRETO
 		/// Variabile di progettazione necessaria.
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
-        private ToolStripMenuItem cercaScontinoToolStripMenuItem;
+        private ToolStripMenuItem cercaScontrinoToolStripMenuItem;
 
         public List<STORICO> Storico = new List<STORICO>();
         public List<STORICO_ESTENSIONE> StoricoEstensioni = new List<STORICO_ESTENSIONE>();
@@ -147,7 +147,7 @@ namespace BRIRETO
 			this.toolStripStatusLabel_Totale = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripStatusLabel_TotaleListaPiatti = new System.Windows.Forms.ToolStripStatusLabel();
 			this.folderBrowserDialogGiorno = new System.Windows.Forms.FolderBrowserDialog();
-			this.cercaScontinoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cercaScontrinoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuStrip1.SuspendLayout();
 			this.statusStrip1.SuspendLayout();
 			this.SuspendLayout();
@@ -327,7 +327,7 @@ namespace BRIRETO
 			// utilitaToolStripMenuItem
 			// 
 			this.utilitaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.cercaScontinoToolStripMenuItem,
+				this.cercaScontrinoToolStripMenuItem,
 				this.caricaScontrinoToolStripMenuItem,
 				this.toolStripSeparator5,
 				this.ricalcolaTotaleToolStripMenuItem,
@@ -506,12 +506,12 @@ namespace BRIRETO
 			this.folderBrowserDialogGiorno.Description = "Giorno ?";
 			this.folderBrowserDialogGiorno.ShowNewFolderButton = false;
 			// 
-			// cercaScontinoToolStripMenuItem
+			// cercaScontrinoToolStripMenuItem
 			// 
-			this.cercaScontinoToolStripMenuItem.Name = "cercaScontinoToolStripMenuItem";
-			this.cercaScontinoToolStripMenuItem.Size = new System.Drawing.Size(229, 22);
-			this.cercaScontinoToolStripMenuItem.Text = "Cerca scontrino...";
-			this.cercaScontinoToolStripMenuItem.Click += new System.EventHandler(this.cercaScontinoToolStripMenuItem_Click);
+			this.cercaScontrinoToolStripMenuItem.Name = "cercaScontrinoToolStripMenuItem";
+			this.cercaScontrinoToolStripMenuItem.Size = new System.Drawing.Size(229, 22);
+			this.cercaScontrinoToolStripMenuItem.Text = "Cerca scontrino...";
+			this.cercaScontrinoToolStripMenuItem.Click += new System.EventHandler(this.cercaScontrinoToolStripMenuItem_Click);
 			// 
 			// Form1
 			// 
@@ -631,7 +631,7 @@ namespace BRIRETO
 			this.CaricaScontrino(true, "");
 		}
 
-        public void CaricaScontrino(bool condirettori, string nomefile)
+        public void CaricaScontrino(bool conDialogo, string nomefile)
         {
             if (MdiChildren.Length != 0) return;
             int quantita;
@@ -643,7 +643,7 @@ namespace BRIRETO
             int k;
             string[] pezzi;
 
-            if (condirettori)
+            if (conDialogo)
             {
                 string percorso = Directory.GetCurrentDirectory() + "\\" + giornoCorrente() + ".tk";
                 DirectoryInfo dir = new DirectoryInfo(percorso);
@@ -710,7 +710,7 @@ namespace BRIRETO
 			if (this.folderBrowserDialogGiorno.ShowDialog() == DialogResult.Cancel) return;
 
 			int i;
-			string pc, tavoloNomeTicket;
+			string giorno, ticket;
 			string[] pez;
 			string s;
 			string[] files = Directory.GetFiles(this.folderBrowserDialogGiorno.SelectedPath, "*.tk");
@@ -721,12 +721,12 @@ namespace BRIRETO
 				FileInfo fileR = new FileInfo(files[i]);
 				StreamReader reader = fileR.OpenText();
 				pez = reader.ReadLine().Split(new char[]{';'});
-				pc = pez[0];
-				tavoloNomeTicket = pez[3];
+				giorno = pez[0];
+				ticket = pez[3];
 				while ((s = reader.ReadLine()) != null)
 				{
 					pez = s.Split(new char[]{';'});
-					writer.WriteLine(pc + ";" + tavoloNomeTicket + ";" + pez[0] + ";" + pez[4] + ";" + pez[7] + ";" + pez[9]);
+					writer.WriteLine(giorno + ";" + ticket + ";" + pez[0] + ";" + pez[4] + ";" + pez[7] + ";" + pez[9]);
 				}
 				reader.Close();
 			}
@@ -851,12 +851,12 @@ namespace BRIRETO
             if (MdiChildren.Length != 0)
             {
                 caricaScontrinoToolStripMenuItem.Enabled = false;
-                cercaScontinoToolStripMenuItem.Enabled = false;
+                cercaScontrinoToolStripMenuItem.Enabled = false;
             }
             else
             {
                 caricaScontrinoToolStripMenuItem.Enabled = true;
-                cercaScontinoToolStripMenuItem.Enabled = true;
+                cercaScontrinoToolStripMenuItem.Enabled = true;
             }
         }
 
@@ -986,7 +986,7 @@ namespace BRIRETO
             v.ShowDialog();
         }
 
-        private void cercaScontinoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void cercaScontrinoToolStripMenuItem_Click(object sender, EventArgs e)
         {
 			Cerca_Scontrino cs = new Cerca_Scontrino(this);
             cs.ShowDialog();

@@ -96,7 +96,7 @@ namespace BRIRETO.Tests
                 Directory.CreateDirectory(t[0] + ".tk");
                 File.WriteAllLines(Path.Combine(t[0] + ".tk", t[1] + ".tk"), new[] { t[0] + " 20:00:00;" + t[2] + ";9;" + t[1], "5;Vino;" + D(1.5) + ";10;2;0;1;" + D(1.5) + ";;1;;;0" });
             }
-            Dialogo<Cerca_Scontrino>(() => Clicca(f, "cercaScontinoToolStripMenuItem"), c =>
+            Dialogo<Cerca_Scontrino>(() => Clicca(f, "cercaScontrinoToolStripMenuItem"), c =>
             {
                 Dialogo<Form>(() => Clicca(c, "button_Cerca"), m => m.Close());
                 Campo<TextBox>(c, "textBox_Cerca").Text = "ross";
