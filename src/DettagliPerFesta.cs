@@ -16,7 +16,7 @@ namespace BRIRETO
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel toolStripStatusLabel_Articoli;
         private ToolStripStatusLabel toolStripStatusLabel_Giorni;
-        private List<string> articoliPerGiorno = new List<string>();
+        private List<string> articoliPerPortata = new List<string>();
         private ListBox listBox_Piatti;
         private ListBox listBox_portata;
         private ListBox listBoxTotali;
@@ -102,7 +102,7 @@ namespace BRIRETO
         private void listBox_portata_SelectedIndexChanged(object sender, EventArgs e)
         {
             listBox_Piatti.Items.Clear();
-            articoliPerGiorno.Clear();
+            articoliPerPortata.Clear();
 
             // The course number is read back from the "Indice - Descrizione" text that
             // CaricaPortata put in the list. A description that begins with a dash still parses,
@@ -117,9 +117,9 @@ namespace BRIRETO
                     trovato = false;
                     // Dishes are compared ignoring case, so the first spelling met in Storico is
                     // the one listed.
-                    for (int j = 0; j < articoliPerGiorno.Count; j++)
+                    for (int j = 0; j < articoliPerPortata.Count; j++)
                     {
-                        if (articoliPerGiorno[j].ToUpper() == P.Storico[i].Descrizione.ToUpper())
+                        if (articoliPerPortata[j].ToUpper() == P.Storico[i].Descrizione.ToUpper())
                         {
                             trovato = true;
                             break;
@@ -127,13 +127,13 @@ namespace BRIRETO
                     }
                     if (!trovato)
                     {
-                        articoliPerGiorno.Add(P.Storico[i].Descrizione);
+                        articoliPerPortata.Add(P.Storico[i].Descrizione);
                     }
                 }
             }
 
-            for (int i = 0; i < articoliPerGiorno.Count; i++)
-                listBox_Piatti.Items.Add(articoliPerGiorno[i]);
+            for (int i = 0; i < articoliPerPortata.Count; i++)
+                listBox_Piatti.Items.Add(articoliPerPortata[i]);
         }
 
         private void listBox_Piatti_SelectedIndexChanged(object sender, EventArgs e)

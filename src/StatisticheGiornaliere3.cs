@@ -23,7 +23,7 @@ namespace BRIRETO
         BarreVerticali barreVerticali1;
 
         List<STORICO_TOTALE_PER_GIORNO> Lista = new List<STORICO_TOTALE_PER_GIORNO>();
-        List<string> articoliPerGiorno = new List<string>();
+        List<string> articoliPerPortata = new List<string>();
 
         public StatisticheGiornaliere3(Form1 p)
         {
@@ -75,7 +75,7 @@ namespace BRIRETO
         {
             listBox_Piatti.Items.Clear();
 
-            articoliPerGiorno.Clear();
+            articoliPerPortata.Clear();
 
             bool t;
             int i;
@@ -89,8 +89,8 @@ namespace BRIRETO
                 {
                     t=false;
 
-                    for (j = 0; j < articoliPerGiorno.Count; j++)
-                        if (articoliPerGiorno[j].ToUpper() == papa.Storico[i].Descrizione.ToUpper())
+                    for (j = 0; j < articoliPerPortata.Count; j++)
+                        if (articoliPerPortata[j].ToUpper() == papa.Storico[i].Descrizione.ToUpper())
                         {
                             t = true;
                             break;
@@ -98,13 +98,13 @@ namespace BRIRETO
 
                     if (!t)
                     {
-                        articoliPerGiorno.Add(papa.Storico[i].Descrizione);
+                        articoliPerPortata.Add(papa.Storico[i].Descrizione);
                     }
                 }
 
 
-            for (i = 0; i < articoliPerGiorno.Count; i++)
-                listBox_Piatti.Items.Add(articoliPerGiorno[i]);
+            for (i = 0; i < articoliPerPortata.Count; i++)
+                listBox_Piatti.Items.Add(articoliPerPortata[i]);
         }
 
         private void listBox_Piatti_SelectedIndexChanged(object sender, EventArgs e)
