@@ -24,9 +24,9 @@ namespace BRIRETO
         public TextBox textBox_Contanti;
         private PictureBox pictureBox_EliminaCoda;
         private Panel panel_Conto;
-        private TextBox textBox_1;
-        private TextBox textBox_2;
-        private ListView listView_1;
+        private TextBox textBox_Nome;
+        private TextBox textBox_Tavolo;
+        private ListView listView_Menu;
         private bool eliminacode = false;
         private char lettera = 'A';
         private int numero = 0;
@@ -71,32 +71,32 @@ namespace BRIRETO
         }
         public string  Nome
         {
-            get { return textBox_1.Text; }
+            get { return textBox_Nome.Text; }
             // Writing any order field brings the order panel back, so updating the order
             // automatically leaves the queue-number view.
-            set { EliminaCode = false;  textBox_1.Text = value; }
+            set { EliminaCode = false;  textBox_Nome.Text = value; }
         }
         public string Tavolo
         {
-            get { return textBox_2.Text; }
-            set { EliminaCode = false; textBox_2.Text = value; }
+            get { return textBox_Tavolo.Text; }
+            set { EliminaCode = false; textBox_Tavolo.Text = value; }
         }
         public void ClearLista()
         {
             EliminaCode = false;
-            listView_1.Items.Clear();
+            listView_Menu.Items.Clear();
         }
         public void AddLista(ListViewItem l)
         {
             EliminaCode = false;
-            listView_1.Items.Add(l);
+            listView_Menu.Items.Add(l);
         }
 
         /// <summary>
         /// Shows the next queue code and then advances the counter, so the first call displays
         /// "A00".
         /// </summary>
-        public void Prova()
+        public void MostraProssimoNumero()
         {
 
             // Builds a queue code of the current letter plus a two-digit number, e.g. letter 'B'
@@ -178,7 +178,7 @@ namespace BRIRETO
         /// </summary>
         private void InitializeComponent()
         {
-            this.listView_1 = new System.Windows.Forms.ListView();
+            this.listView_Menu = new System.Windows.Forms.ListView();
             this.columnHeader_Qta = new System.Windows.Forms.ColumnHeader();
             this.columnHeader_Descr = new System.Windows.Forms.ColumnHeader();
             this.columnHeader_C = new System.Windows.Forms.ColumnHeader();
@@ -186,9 +186,9 @@ namespace BRIRETO
             this.columnHeader_Euro = new System.Windows.Forms.ColumnHeader();
             this.columnHeader_Ind = new System.Windows.Forms.ColumnHeader();
             this.label7 = new System.Windows.Forms.Label();
-            this.textBox_1 = new System.Windows.Forms.TextBox();
+            this.textBox_Nome = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.textBox_2 = new System.Windows.Forms.TextBox();
+            this.textBox_Tavolo = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.textBox_Totale = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -201,31 +201,31 @@ namespace BRIRETO
             this.panel_Conto.SuspendLayout();
             this.SuspendLayout();
             // 
-            // listView_1
+            // listView_Menu
             // 
-            this.listView_1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.listView_Menu.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.listView_1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.listView_Menu.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader_Qta,
             this.columnHeader_Descr,
             this.columnHeader_C,
             this.columnHeader_S,
             this.columnHeader_Euro,
             this.columnHeader_Ind});
-            this.listView_1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.listView_1.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.listView_1.ForeColor = System.Drawing.Color.Black;
-            this.listView_1.FullRowSelect = true;
-            this.listView_1.GridLines = true;
-            this.listView_1.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-            this.listView_1.HideSelection = false;
-            this.listView_1.Location = new System.Drawing.Point(17, 143);
-            this.listView_1.Name = "listView_1";
-            this.listView_1.Size = new System.Drawing.Size(687, 323);
-            this.listView_1.TabIndex = 3;
-            this.listView_1.UseCompatibleStateImageBehavior = false;
-            this.listView_1.View = System.Windows.Forms.View.Details;
+            this.listView_Menu.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.listView_Menu.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listView_Menu.ForeColor = System.Drawing.Color.Black;
+            this.listView_Menu.FullRowSelect = true;
+            this.listView_Menu.GridLines = true;
+            this.listView_Menu.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.listView_Menu.HideSelection = false;
+            this.listView_Menu.Location = new System.Drawing.Point(17, 143);
+            this.listView_Menu.Name = "listView_Menu";
+            this.listView_Menu.Size = new System.Drawing.Size(687, 323);
+            this.listView_Menu.TabIndex = 3;
+            this.listView_Menu.UseCompatibleStateImageBehavior = false;
+            this.listView_Menu.View = System.Windows.Forms.View.Details;
             // 
             // columnHeader_Qta
             // 
@@ -271,13 +271,13 @@ namespace BRIRETO
             this.label7.TabIndex = 10;
             this.label7.Text = "Nome";
             // 
-            // textBox_1
+            // textBox_Nome
             // 
-            this.textBox_1.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBox_1.Location = new System.Drawing.Point(83, 24);
-            this.textBox_1.Name = "textBox_1";
-            this.textBox_1.Size = new System.Drawing.Size(439, 35);
-            this.textBox_1.TabIndex = 8;
+            this.textBox_Nome.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBox_Nome.Location = new System.Drawing.Point(83, 24);
+            this.textBox_Nome.Name = "textBox_Nome";
+            this.textBox_Nome.Size = new System.Drawing.Size(439, 35);
+            this.textBox_Nome.TabIndex = 8;
             // 
             // label6
             // 
@@ -291,14 +291,14 @@ namespace BRIRETO
             this.label6.TabIndex = 9;
             this.label6.Text = "Tavolo";
             // 
-            // textBox_2
+            // textBox_Tavolo
             // 
-            this.textBox_2.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBox_2.Location = new System.Drawing.Point(594, 24);
-            this.textBox_2.Name = "textBox_2";
-            this.textBox_2.Size = new System.Drawing.Size(66, 35);
-            this.textBox_2.TabIndex = 7;
-            this.textBox_2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBox_Tavolo.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textBox_Tavolo.Location = new System.Drawing.Point(594, 24);
+            this.textBox_Tavolo.Name = "textBox_Tavolo";
+            this.textBox_Tavolo.Size = new System.Drawing.Size(66, 35);
+            this.textBox_Tavolo.TabIndex = 7;
+            this.textBox_Tavolo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // label1
             // 
@@ -378,9 +378,9 @@ namespace BRIRETO
             // 
             this.panel_Conto.BackColor = System.Drawing.Color.Gainsboro;
             this.panel_Conto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel_Conto.Controls.Add(this.textBox_1);
-            this.panel_Conto.Controls.Add(this.listView_1);
-            this.panel_Conto.Controls.Add(this.textBox_2);
+            this.panel_Conto.Controls.Add(this.textBox_Nome);
+            this.panel_Conto.Controls.Add(this.listView_Menu);
+            this.panel_Conto.Controls.Add(this.textBox_Tavolo);
             this.panel_Conto.Controls.Add(this.label3);
             this.panel_Conto.Controls.Add(this.label6);
             this.panel_Conto.Controls.Add(this.textBox_Contanti);

@@ -963,7 +963,7 @@ namespace BRIRETO
 
         private void scriviEliminaCodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CLIENTE.Prova();
+            CLIENTE.MostraProssimoNumero();
             EliminaCode ec = new EliminaCode();
             ec.ShowDialog();
         }

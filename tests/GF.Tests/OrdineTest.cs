@@ -57,7 +57,7 @@ namespace BRIRETO.Tests
             Assert.Equal("3", f.toolStripStatusLabel_TotaleListaPiatti.Text);
             Assert.Equal(new[] { "Rossi", "4" }, new[] { f.CLIENTE.Nome, f.CLIENTE.Tavolo });
             Assert.Equal(new[] { "2 Polenta  1 " + 6.ToString("N2"), "1 Vino   " + 1.5.ToString("N2") },
-                Campo<ListView>(f.CLIENTE, "listView_1").Items.Cast<ListViewItem>()
+                Campo<ListView>(f.CLIENTE, "listView_Menu").Items.Cast<ListViewItem>()
                     .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(s => s.Text))));
         }
 
