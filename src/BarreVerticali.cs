@@ -36,7 +36,7 @@ namespace BRIRETO
         {
             int i, max = 0;
             float W, W2, H, H2, Hmax, XPos, YPos;// Talezza Tacche differenze valori
-            float Htitolo, largLegenda, WIdthLaterale; // Altezza riga titolo leggenda colonne altezza "DI X" colonno spazio colonne
+            float Htitolo, largLegenda, WidthLaterale; // Altezza riga titolo leggenda colonne altezza "DI X" colonno spazio colonne
             Font f = new Font("courier new", 18, FontStyle.Bold, GraphicsUnit.Pixel);
             Font f2 = new Font("courier new", 18, FontStyle.Bold, GraphicsUnit.Pixel);
             Font f3 = new Font("Arial", 18, FontStyle.Regular, GraphicsUnit.Pixel);
@@ -100,10 +100,10 @@ namespace BRIRETO
             if (max < 20) max = 20;
 
             // Dimensione descrizione dei valori
-            WIdthLaterale = g1.MeasureString(Colonne[Colonne.Count - 1].Descrizione, f3).Width;
+            WidthLaterale = g1.MeasureString(Colonne[Colonne.Count - 1].Descrizione, f3).Width;
             // Reach of the last caption slanted 45 degrees, reserved at the right edge: 200 px of
             // text needs about 141 px.
-            WIdthLaterale = (float)Math.Sqrt(WIdthLaterale * WIdthLaterale / 2.0);
+            WidthLaterale = (float)Math.Sqrt(WidthLaterale * WidthLaterale / 2.0);
             Hmax = 0;
             for (i = 0; i < Colonne.Count; i++)
             {
@@ -115,7 +115,7 @@ namespace BRIRETO
             YPos = Htitolo + 5;
             XPos = largLegenda + Htitolo * 2;
             H2 = 1079 - Hmax;
-            W2 = 1920 - (XPos + 2 + X_OFF + WIdthLaterale);
+            W2 = 1920 - (XPos + 2 + X_OFF + WidthLaterale);
             W = (W2 - 5) / Colonne.Count;
 
             // Height of one of the twenty stripes between YPos and the caption area.
@@ -165,12 +165,12 @@ namespace BRIRETO
         {
             // Captions longer than this 500x500 canvas are clipped.
             Bitmap bm1 = new Bitmap(500, 500);
-            Graphics gXXX = Graphics.FromImage(bm1);
-            gXXX.RotateTransform(45, MatrixOrder.Prepend);
+            Graphics g = Graphics.FromImage(bm1);
+            g.RotateTransform(45, MatrixOrder.Prepend);
             // Applied after the rotation, so the shift follows the slanted text axes.
-            gXXX.TranslateTransform(20, -20);
-            gXXX.DrawString(t, f, new SolidBrush(Color.Black), 0, 0);
-            gXXX.Dispose();
+            g.TranslateTransform(20, -20);
+            g.DrawString(t, f, new SolidBrush(Color.Black), 0, 0);
+            g.Dispose();
 
             return bm1;
         }

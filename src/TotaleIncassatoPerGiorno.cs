@@ -67,46 +67,46 @@ namespace BRIRETO {
 			barre1.Width=Lista.Count*25;
 			barre1.Height=Lista.Count*12+20;
 			barre1.clearGrafico();
-			string[] ll;
+			string[] parti;
 			DateTime d;
-			string g2;
-			Color cc = Color.Red;
+			string giornoSettimana;
+			Color colore = Color.Red;
 			// Every weekday has a branch, so the label and colour are always set for each bar.
 			for (int i = 0; i < Lista.Count; i++) {
-				ll = Lista[i].Data.Split('-');
-				d = new DateTime(int.Parse(ll[0]), int.Parse(ll[1]), int.Parse(ll[2]));
-				g2 = "      ";
+				parti = Lista[i].Data.Split('-');
+				d = new DateTime(int.Parse(parti[0]), int.Parse(parti[1]), int.Parse(parti[2]));
+				giornoSettimana = "      ";
 				if (d.DayOfWeek == DayOfWeek.Friday) {
-					g2 = "Venerdi'";
-					cc = Color.Green;
+					giornoSettimana = "Venerdi'";
+					colore = Color.Green;
 				}
 				else if (d.DayOfWeek == DayOfWeek.Monday) {
-					g2 = "Lunedi'";
-					cc = Color.LightGray;
+					giornoSettimana = "Lunedi'";
+					colore = Color.LightGray;
 				}
 				else if (d.DayOfWeek == DayOfWeek.Saturday) {
-					g2 = "Sabato"; cc = Color.Yellow;
+					giornoSettimana = "Sabato"; colore = Color.Yellow;
 				}
 				else if (d.DayOfWeek == DayOfWeek.Sunday) {
-					g2 = "Domenica";
-					cc = Color.Red;
+					giornoSettimana = "Domenica";
+					colore = Color.Red;
 				}
 				else if (d.DayOfWeek == DayOfWeek.Thursday) {
-					g2 = "Giovedi'";
-					cc = Color.LightGray;
+					giornoSettimana = "Giovedi'";
+					colore = Color.LightGray;
 				}
 				else if (d.DayOfWeek == DayOfWeek.Tuesday) {
-					g2 = "Martedi'";
-					cc = Color.LightGray;
+					giornoSettimana = "Martedi'";
+					colore = Color.LightGray;
 				}
 				else if (d.DayOfWeek == DayOfWeek.Wednesday) {
-					g2 = "Mercoledi'";
-					cc = Color.LightGray;
+					giornoSettimana = "Mercoledi'";
+					colore = Color.LightGray;
 				}
 				// The label is year, dash, month and day, then three weekday letters, e.g.
 				// 2018-09-15 becomes 2018-0915 Sab; every weekday name is at least three
 				// characters, so Substring is safe.
-				barre1.addColonna((float)Lista[i].Totale, ll[0] + "-" + ll[1]+ll[2]+" "+g2.Substring(0,3), Lista[i].Totale.ToString("N2"), cc);
+				barre1.addColonna((float)Lista[i].Totale, parti[0] + "-" + parti[1]+parti[2]+" "+giornoSettimana.Substring(0,3), Lista[i].Totale.ToString("N2"), colore);
 			}
 			barre1.visualizzaGrafico();
 			double T4=0,T5=0,T6=0,T7=0,T8=0,T9=0;

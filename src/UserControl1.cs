@@ -80,7 +80,7 @@ namespace BRIRETO
         }
         public void visualizzaGrafico()
         {
-            int semaforo;
+            int i;
             float asseY, asseX, YMax, XMax;
             float startX, startY, endX, endY, tratto, yMaxVisibile;
             PointF P = new PointF();
@@ -99,9 +99,9 @@ namespace BRIRETO
             //ricerca delle coordinate massime dei punti per tascarature
             XMax = 0;
             YMax = 0;
-            for (semaforo = 0; semaforo < Punti.Count; semaforo++)
+            for (i = 0; i < Punti.Count; i++)
             {
-                P = Punti[semaforo];
+                P = Punti[i];
                 // The maxima start at 0, so negative values never lower them.
                 if (P.X >= XMax) XMax = P.X;
                 if (P.Y >= YMax) YMax = P.Y;
@@ -123,11 +123,11 @@ namespace BRIRETO
             // Halves the visible maximum until grid lines are at least 10 pixels apart, giving up
             // after about a dozen halvings. For YL = 160 and YMax = 99, tratto goes 1.6, 3.2, 6.5,
             // 12.9, so the lines end up about 12.9 pixels apart.
-            for (semaforo = 0; ; semaforo = semaforo + 1)
+            for (i = 0; ; i++)
             {
                 tratto = YL / yMaxVisibile;
                 if (tratto < 10) yMaxVisibile = yMaxVisibile / 2; else break;
-                if (semaforo > 10) break;
+                if (i > 10) break;
             }
             for (asseY = 0; asseY < YL; asseY += tratto)
             {
@@ -136,14 +136,14 @@ namespace BRIRETO
             }
 
             //traccia curva
-            for (semaforo = 0; semaforo < Punti.Count - 1; semaforo++)
+            for (i = 0; i < Punti.Count - 1; i++)
             {
-                P = Punti[semaforo];
+                P = Punti[i];
                 // Scales so that YMax reaches the full axis length YL. The result is subtracted
                 // from Y because screen y grows downward.
                 startY = YL * P.Y / YMax;
                 startX = XL * P.X / XMax;
-                P = Punti[semaforo + 1];
+                P = Punti[i + 1];
                 endY = YL * P.Y / YMax;
                 endX = XL * P.X / XMax;
 
