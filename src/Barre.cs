@@ -118,8 +118,8 @@ namespace BRIRETO
 			float largCol;
 
             // calcolo X
-            x = (float)( graficoLarghezza / (numeroColonne + 1) * (float)colonna);
-            x += ((float)graficoLarghezza / (numeroColonne * 2));
+            x = graficoLarghezza / (numeroColonne + 1) * colonna;
+            x += graficoLarghezza / (numeroColonne * 2);
             // calcolo Y
             y = 0;
             largCol = (graficoLarghezza / (numeroColonne+1));
@@ -136,16 +136,16 @@ namespace BRIRETO
 			// multiples; with numRigheVerticali 0 no guide line is drawn.
 			if (numRigheVerticali != 0 && (colonna/numRigheVerticali*numRigheVerticali) ==colonna)
 				if (colonna != numeroColonne-1)
-					og.DrawLine(new Pen(coloreLineeVerticali), x+graficoX + (float)largCol , (float)graficoY+1, 
-					x+graficoX + (float)largCol , (float)graficoY+(float)graficoAltezza-1);
+					og.DrawLine(new Pen(coloreLineeVerticali), x+graficoX + largCol , graficoY+1, 
+					x+graficoX + largCol , graficoY+graficoAltezza-1);
             if (barre3D==false)
             {
                 og.FillRectangle(new SolidBrush(aColore[colonna]),
-                x + graficoX, y + graficoY + ((float)graficoAltezza - altezzaColonna) - 1,
-                (float)largCol, altezzaColonna);
+                x + graficoX, y + graficoY + (graficoAltezza - altezzaColonna) - 1,
+                largCol, altezzaColonna);
 				
-				og.DrawRectangle(new Pen(coloreBordoColonna),x + graficoX, y + graficoY + ((float)graficoAltezza - altezzaColonna) - 1,
-                    (float)largCol, altezzaColonna);
+				og.DrawRectangle(new Pen(coloreBordoColonna),x + graficoX, y + graficoY + (graficoAltezza - altezzaColonna) - 1,
+                    largCol, altezzaColonna);
             }
             else
             {
@@ -154,7 +154,7 @@ namespace BRIRETO
                 // the bar and working outward. The centre keeps the full colour; each step out
                 // darkens R, G and B by c * intensita3D.
                 l = (int)(x + graficoX);
-                m = (int)(y + graficoY + ((float)graficoAltezza - altezzaColonna) - 1);
+                m = (int)(y + graficoY + (graficoAltezza - altezzaColonna) - 1);
                 n = (int)(largCol);
                 o = (int)altezzaColonna+1;
 				f = aColore[colonna].R;
@@ -165,12 +165,12 @@ namespace BRIRETO
 				// c grows by 1/n per step. With n = 40 there are 20 steps and the edges end about
 				// 19/40 * 120 = 57 darker.
 				ff = (double)2/n/2;
-				e = (int)n/2;
+				e = n/2;
 			
 				while(e > 0)
 				{
 					r = Math.Sin(c);
-					i = (int)(f - ((int)(c*intensita3D)));
+					i = f - (int)(c*intensita3D);
 					// Channels are clamped to 0..255 because Color.FromArgb throws outside that
 					// range, for example with a large intensita3D or a negative one.
 					if (i<0)
@@ -178,12 +178,12 @@ namespace BRIRETO
 					if (i>255)
 						i = 255;
 
-					j = (int)(g -((int)(c*intensita3D)));
+					j = g - (int)(c*intensita3D);
 					if (j<0)
 						j=0;
 					if (j>255)
 						j = 255;
-					k = (int)(h - ((int)(c*intensita3D)));
+					k = h - (int)(c*intensita3D);
 					if (k<0)
 						k=0;
 					if (k>255)
@@ -195,7 +195,7 @@ namespace BRIRETO
 				}
 				og.DrawRectangle(new Pen(coloreBordoColonna),1+l,m,n,o);
             }
-			Font f1 = new Font("courier new",(float)(dimensioneFont),stilefont1,GraphicsUnit.Pixel);
+			Font f1 = new Font("courier new",dimensioneFont,stilefont1,GraphicsUnit.Pixel);
 			// The bar label is written vertically below the axis, one character per line, centred
 			// under the bar.
 			for (f = 0;f < aProdotto[colonna].Length; f++)
@@ -320,7 +320,7 @@ namespace BRIRETO
 			{
 				
 				altezza = this.Height*percentoGraficoLegenda/100;
-				larghezza = (float)this.Width;
+				larghezza = this.Width;
 				pictureBox2.Visible = true;
 				pictureBox1.Dock = DockStyle.None;
 				pictureBox1.Height = this.Height*percentoGraficoLegenda/100;
@@ -334,25 +334,25 @@ namespace BRIRETO
 			bm = new Bitmap ((int)larghezza,(int)altezza);
 			og = Graphics.FromImage(bm);
 
-			Font f1 = new Font("courier new",(float)dimensioneFont,stilefont1,GraphicsUnit.Pixel);
+			Font f1 = new Font("courier new",dimensioneFont,stilefont1,GraphicsUnit.Pixel);
 			
 			// la x dove inizia il grafico
-			i = (int)((float)larghezza/100*(float)percento_x);
+			i = (int)(larghezza/100*percento_x);
 			graficoX = i;
 
 			// la y dove inizia il grafico
-			i = (int)((float)altezza/100*(float)percento_y);
+			i = (int)(altezza/100*percento_y);
 			graficoY = i;
 			// larghezza grafico
-			i = (int)((float)larghezza/100*(float)percento_l);
+			i = (int)(larghezza/100*percento_l);
 			graficoLarghezza =  i;
 			// altezza grafico
-			i = (int)((float)altezza/100*(float)percento_a);
+			i = (int)(altezza/100*percento_a);
 			graficoAltezza = i;
 			if (tipoDiLegenda == 0)
 			{
 				// larghezza legenda
-				i = (int)((float)larghezza/100*(float)percento_ll);
+				i = (int)(larghezza/100*percento_ll);
 				legendaLarghezza = i;
 				// The side legend is right-aligned, with a 13 px margin from the edge of the
 				// bitmap.
@@ -367,9 +367,9 @@ namespace BRIRETO
 
 
 			// disegna sfondo grafico e bordo
-            og.FillRectangle(new SolidBrush(coloreFondoDisegno),(float)0,(float)0,
-                (float)(larghezza - 1), (float)(altezza -1 ));
-			og.DrawRectangle(new Pen(coloreBordoDisegno),(float)0,(float)0,(float)(larghezza -1),(float)(altezza -1 ));
+            og.FillRectangle(new SolidBrush(coloreFondoDisegno),0,0,
+                larghezza - 1, altezza -1 );
+			og.DrawRectangle(new Pen(coloreBordoDisegno),0,0,larghezza -1,altezza -1 );
 			// come prima cosa determino il valore massimo e lo arrotondo
 			valoreMassimo = 0;
 			for (i = 0; i < numeroColonne;i++)
@@ -380,7 +380,7 @@ namespace BRIRETO
 
 			// arrotondo
 			i = (int)valoreMassimo;
-            valoreMassimo = (float)i;
+            valoreMassimo = i;
 			if (valoreMassimo < 20)
 				valoreMassimo = 20;
 
@@ -393,11 +393,11 @@ namespace BRIRETO
 				bmOmbra = new Bitmap (4,4);
 				ogOmbra = Graphics.FromImage(bmOmbra);
 				Pen penOmbra =  new Pen (coloreDelOmbra);
-				ogOmbra.DrawLine(penOmbra,0,0,(int)3,(int)3);
-				ogOmbra.DrawLine(penOmbra,0,2,(int)1,(int)3);
-				ogOmbra.DrawLine(penOmbra,2,0,(int)3,(int)1);
+				ogOmbra.DrawLine(penOmbra,0,0,3,3);
+				ogOmbra.DrawLine(penOmbra,0,2,1,3);
+				ogOmbra.DrawLine(penOmbra,2,0,3,1);
 				if (ombreggia)
-					og.FillRectangle(new TextureBrush (bmOmbra),(float)(graficoX+ombra),(float)(graficoY+ombra),(float)graficoLarghezza,(float)graficoAltezza);
+					og.FillRectangle(new TextureBrush (bmOmbra),graficoX+ombra,graficoY+ombra,graficoLarghezza,graficoAltezza);
 			}
 			// disegna front del grafico
 			i = 0;
@@ -412,13 +412,13 @@ namespace BRIRETO
 					l = (int)graficoY;
 				if ((i & 1)==0)
 				{
-					og.FillRectangle(new SolidBrush(coloreFondo1),(float)x,(float)l,
-					 (float)graficoLarghezza, (float)y-(float)l);
+					og.FillRectangle(new SolidBrush(coloreFondo1),x,l,
+					 graficoLarghezza, y-l);
 				}
 				else
 				{
-					og.FillRectangle(new SolidBrush(coloreFondo2),(float)x,(float)l,
-					   (float)graficoLarghezza, (float)y-(float)l);
+					og.FillRectangle(new SolidBrush(coloreFondo2),x,l,
+					   graficoLarghezza, y-l);
 				}
 				// The tick value is proportional to the height of the stripe boundary above the
 				// axis. With graficoAltezza 200, valoreMassimo 55 and the boundary 100 px up, it
@@ -433,9 +433,9 @@ namespace BRIRETO
                 for (k = s1.Length - 1; k >= 0; k--)
                 {
                     og.DrawString(s1.Substring(k, 1), f1, new SolidBrush(coloreValoriNumericieBordo),
-                      (float)graficoX - 10 -
-                            ((float)(f1.SizeInPoints - 2) *
-                            (s1.Length - k)), (float)(y - (f1.Height >> 1) - 1));
+                      graficoX - 10 -
+                            ((f1.SizeInPoints - 2) *
+                            (s1.Length - k)), y - (f1.Height >> 1) - 1);
                 }
 				if (l == graficoY)
 				{
@@ -446,7 +446,7 @@ namespace BRIRETO
 			}
 
 			// The border is drawn after the stripes so the stripes cannot cover it.
-			og.DrawRectangle(new Pen(coloreValoriNumericieBordo),(float)graficoX,(float)graficoY,(float)graficoLarghezza,(float)graficoAltezza);
+			og.DrawRectangle(new Pen(coloreValoriNumericieBordo),graficoX,graficoY,graficoLarghezza,graficoAltezza);
 
 
 
@@ -459,7 +459,7 @@ namespace BRIRETO
 			// legenda
 			if (legendaShow)
 			{
-				Font f2 = new Font("courier new",(float)dimensioneFontL,stilefontL,GraphicsUnit.Pixel);
+				Font f2 = new Font("courier new",dimensioneFontL,stilefontL,GraphicsUnit.Pixel);
 				if (tipoDiLegenda == 0)
 				{
 					// The side legend is one text row per bar plus two rows of margin.
@@ -476,15 +476,15 @@ namespace BRIRETO
 							// The shaped outline cuts two opposite corners diagonally, top-left
 							// and bottom-right, each by a fifth of the width and one text row. The
 							// shadow path is the same outline shifted by 'ombra'.
-							gp1.AddLine((float)(legendaX+ombra),(float)(legendaY+(f2.Height-2)+ombra),
-								(float)(legendaX+legendaLarghezza/5+ombra),(float)(legendaY+ombra));
-							gp1.AddLine((float)(legendaX+legendaLarghezza+ombra),(float)(legendaY+ombra),
-								(float)(legendaX+legendaLarghezza+ombra),(float)(legendaY+legendaAltezza-(f2.Height-2)+ombra));
-							gp1.AddLine((float)(legendaX+legendaLarghezza+ombra),(float)(legendaY+legendaAltezza-(f2.Height-2)+ombra),
-								(float)(legendaX+legendaLarghezza-legendaLarghezza/5+ombra),
-								(float)(legendaY+legendaAltezza+ombra));
-							gp1.AddLine((float)(legendaX+legendaLarghezza-legendaLarghezza/5+ombra),(float)(legendaY+legendaAltezza+ombra),
-								(float)(legendaX+ombra),(float)(legendaY+legendaAltezza+ombra));
+							gp1.AddLine(legendaX+ombra,legendaY+(f2.Height-2)+ombra,
+								legendaX+legendaLarghezza/5+ombra,legendaY+ombra);
+							gp1.AddLine(legendaX+legendaLarghezza+ombra,legendaY+ombra,
+								legendaX+legendaLarghezza+ombra,legendaY+legendaAltezza-(f2.Height-2)+ombra);
+							gp1.AddLine(legendaX+legendaLarghezza+ombra,legendaY+legendaAltezza-(f2.Height-2)+ombra,
+								legendaX+legendaLarghezza-legendaLarghezza/5+ombra,
+								legendaY+legendaAltezza+ombra);
+							gp1.AddLine(legendaX+legendaLarghezza-legendaLarghezza/5+ombra,legendaY+legendaAltezza+ombra,
+								legendaX+ombra,legendaY+legendaAltezza+ombra);
 							gp1.CloseAllFigures();
 							og.FillPath(new TextureBrush(bmOmbra),gp1);
 						}
@@ -492,15 +492,15 @@ namespace BRIRETO
 						GraphicsPath gp;   // percorso
 						gp = new GraphicsPath();
 						gp.FillMode = FillMode.Winding;
-						gp.AddLine((float)legendaX,(float)(legendaY+(f2.Height-2)),
-							(float)(legendaX+legendaLarghezza/5),(float)legendaY);
-						gp.AddLine((float)(legendaX+legendaLarghezza),(float)legendaY,
-							(float)(legendaX+legendaLarghezza),(float)(legendaY+legendaAltezza-(f2.Height-2)));
-						gp.AddLine((float)(legendaX+legendaLarghezza),(float)(legendaY+legendaAltezza-(f2.Height-2)),
-							(float)(legendaX+legendaLarghezza-legendaLarghezza/5),
-							(float)(legendaY+legendaAltezza));
-						gp.AddLine((float)(legendaX+legendaLarghezza-legendaLarghezza/5),(float)(legendaY+legendaAltezza),
-							(float)(legendaX),(float)(legendaY+legendaAltezza));
+						gp.AddLine(legendaX,legendaY+(f2.Height-2),
+							legendaX+legendaLarghezza/5,legendaY);
+						gp.AddLine(legendaX+legendaLarghezza,legendaY,
+							legendaX+legendaLarghezza,legendaY+legendaAltezza-(f2.Height-2));
+						gp.AddLine(legendaX+legendaLarghezza,legendaY+legendaAltezza-(f2.Height-2),
+							legendaX+legendaLarghezza-legendaLarghezza/5,
+							legendaY+legendaAltezza);
+						gp.AddLine(legendaX+legendaLarghezza-legendaLarghezza/5,legendaY+legendaAltezza,
+							legendaX,legendaY+legendaAltezza);
 						gp.CloseAllFigures();
 				
 						og.FillPath(new SolidBrush(coloreFondoLegenda) ,gp);
@@ -509,11 +509,11 @@ namespace BRIRETO
 					else // legenda regolare
 					{
 						if (ombreggia)
-							og.FillRectangle(new TextureBrush(bmOmbra) ,(float)(legendaX+ombra),(float)(legendaY+ombra),(float)(legendaLarghezza),
-								(float)legendaAltezza);
-						og.FillRectangle(new SolidBrush(coloreFondoLegenda) ,(float)(legendaX),(float)(legendaY),(float)(legendaLarghezza),
-							(float)(legendaAltezza));
-						og.DrawRectangle(new Pen(coloreBordoLegenda),(float)(legendaX),(float)(legendaY),(float)(legendaLarghezza),(float)(legendaAltezza));
+							og.FillRectangle(new TextureBrush(bmOmbra) ,legendaX+ombra,legendaY+ombra,legendaLarghezza,
+								legendaAltezza);
+						og.FillRectangle(new SolidBrush(coloreFondoLegenda) ,legendaX,legendaY,legendaLarghezza,
+							legendaAltezza);
+						og.DrawRectangle(new Pen(coloreBordoLegenda),legendaX,legendaY,legendaLarghezza,legendaAltezza);
 					}
 					// The colour swatch is placed after the longest product name, estimated as its
 					// character count times the font size in points.
@@ -528,8 +528,8 @@ namespace BRIRETO
 							y = legendaY + 3 + (i+1)*(f2.Height-2);
 						else
 							y = legendaY + (i+1)*(f2.Height-2);
-                        og.DrawString(aProdotto[i], f2, new SolidBrush(coloreValoriNumericieBordo), (float)(legendaX+3),
-                          (float)y);
+                        og.DrawString(aProdotto[i], f2, new SolidBrush(coloreValoriNumericieBordo), legendaX+3,
+                          y);
                         og.FillRectangle(new SolidBrush(aColore[i]), legendaX + 5 + m, y + 1, 20, f2.Height - 4);
                         og.DrawRectangle(new Pen(coloreBordoColonna), legendaX + 5 + m, y + 1, 20, f2.Height - 4);
 					   og.DrawString(aDescrizione[i], f2, new SolidBrush(coloreValoriNumericieBordo), legendaX+5+m+23+5,
@@ -553,29 +553,29 @@ namespace BRIRETO
 						n = 10;
 						legendaLarghezza -= 1;
 						legendaAltezza -= 1;
-						ogLegenda.FillRectangle(new SolidBrush(coloreFondoDisegno),(float)0,(float)0,
-							(float)(legendaLarghezza),(float)(legendaAltezza));
-						ogLegenda.DrawRectangle(new Pen(coloreBordoDisegno),(float)0,(float)0,
-							(float)(legendaLarghezza),(float)(legendaAltezza));
+						ogLegenda.FillRectangle(new SolidBrush(coloreFondoDisegno),0,0,
+							legendaLarghezza,legendaAltezza);
+						ogLegenda.DrawRectangle(new Pen(coloreBordoDisegno),0,0,
+							legendaLarghezza,legendaAltezza);
 
 						// With a shadow the legend box is inset by 10 px on every side, leaving
 						// room for the shadow offset.
 						legendaLarghezza -= 20;
 						legendaAltezza -= 20;
 
-						ogLegenda.FillRectangle(new TextureBrush(bmOmbra) ,(float)(m+ombra),(float)(n + 5),(float)(legendaLarghezza),
-							(float)legendaAltezza);
-						ogLegenda.FillRectangle(new SolidBrush(coloreFondoLegenda) ,(float)(m),(float)(n),(float)(legendaLarghezza),
-							(float)(legendaAltezza));
-						ogLegenda.DrawRectangle(new Pen(coloreBordoLegenda),(float)(m),(float)(n),(float)(legendaLarghezza),(float)(legendaAltezza));
+						ogLegenda.FillRectangle(new TextureBrush(bmOmbra) ,m+ombra,n + 5,legendaLarghezza,
+							legendaAltezza);
+						ogLegenda.FillRectangle(new SolidBrush(coloreFondoLegenda) ,m,n,legendaLarghezza,
+							legendaAltezza);
+						ogLegenda.DrawRectangle(new Pen(coloreBordoLegenda),m,n,legendaLarghezza,legendaAltezza);
 					}
 					else
 					{
 						legendaLarghezza -= 1;
 						legendaAltezza -= 1;
-						ogLegenda.FillRectangle(new SolidBrush(coloreFondoLegenda) ,(float)0,(float)0,(float)(legendaLarghezza),
-							(float)(legendaAltezza));
-						ogLegenda.DrawRectangle(new Pen(coloreBordoLegenda),(float)0,(float)0,(float)(legendaLarghezza),(float)(legendaAltezza));
+						ogLegenda.FillRectangle(new SolidBrush(coloreFondoLegenda) ,0,0,legendaLarghezza,
+							legendaAltezza);
+						ogLegenda.DrawRectangle(new Pen(coloreBordoLegenda),0,0,legendaLarghezza,legendaAltezza);
 
 					}
 					l = 0;
@@ -587,8 +587,8 @@ namespace BRIRETO
 					y = 5;
 					for (i = 0; i < numeroColonne; i++)
 					{
-						ogLegenda.DrawString(aProdotto[i],f2,new SolidBrush(coloreValoriNumericieBordo),(float)(m+x),
-							(float)(n+y));
+						ogLegenda.DrawString(aProdotto[i],f2,new SolidBrush(coloreValoriNumericieBordo),m+x,
+							n+y);
                         ogLegenda.FillRectangle(new SolidBrush(aColore[i]), 
                             m + x + 5 + l, 
                             n + y  + 1, 
@@ -632,13 +632,13 @@ namespace BRIRETO
 		
 			if (testoSotto != "")
 			{
-				Font f3 = new Font("courier new",(float)dimensioneFont2,stilefont2,GraphicsUnit.Pixel);
+				Font f3 = new Font("courier new",dimensioneFont2,stilefont2,GraphicsUnit.Pixel);
 				og.DrawString(testoSotto,f3,new SolidBrush(coloreTestoSotto),graficoX,
-					(float)(altezza-5-f3.Height));
+					altezza-5-f3.Height);
 			}
 			if (testoSinistra != "")
 			{
-				Font f3 = new Font("courier new",(float)dimensioneFont3,stilefont3,GraphicsUnit.Pixel);
+				Font f3 = new Font("courier new",dimensioneFont3,stilefont3,GraphicsUnit.Pixel);
 				// The left caption is drawn rotated 270 degrees so it reads bottom to top. After
 				// the rotation, x runs upward as a negative value and y runs to the right, hence
 				// the negated height and the -95.
@@ -715,7 +715,7 @@ namespace BRIRETO
 		public int intensitaColore3D 
 		{
 			get {return (int)intensita3D;} 
-			set {this.intensita3D = (double)value;this.Invalidate();} 
+			set {this.intensita3D = value;this.Invalidate();} 
 		}
 
         [Category("_Peldator"), Description(" Colore del bordo delle colonne (default Color.Black)"), DefaultValue(typeof(Color), "Black")]

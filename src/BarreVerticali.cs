@@ -138,7 +138,7 @@ namespace BRIRETO
             {
 
                 // A value equal to max reaches YPos, the top of the scale.
-                H = ((float)(H2 - YPos) / (float)max) * Colonne[i].Valore;
+                H = (H2 - YPos) / max * Colonne[i].Valore;
                 float X, Y;
 
                 X = X_OFF + XPos + i * W;
