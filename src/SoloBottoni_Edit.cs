@@ -77,9 +77,9 @@ namespace BRIRETO
                 if (s.Trim() != "")
                 {
 
-                    SOLO_BOTTONI_TAB scr = new SOLO_BOTTONI_TAB(s);
+                    SOLO_BOTTONI_TAB sbt = new SOLO_BOTTONI_TAB(s);
 
-                    SOLO_BOTTONI_Tabella.Add(scr);
+                    SOLO_BOTTONI_Tabella.Add(sbt);
                 }
             }
 
@@ -178,9 +178,9 @@ namespace BRIRETO
                 stringa[2] = SOLO_BOTTONI_Tabella[i].Portata;
                 stringa[3] = SOLO_BOTTONI_Tabella[i].Descrizione;
                 stringa[4] = SOLO_BOTTONI_Tabella[i].ACapo.ToString();
-                ListViewItem Sito = new ListViewItem(stringa);
+                ListViewItem riga = new ListViewItem(stringa);
 
-                Lista.Items.Add(Sito);
+                Lista.Items.Add(riga);
             }
         }
 
