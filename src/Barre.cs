@@ -129,7 +129,7 @@ namespace BRIRETO
 
 
 			int e,f,g,h,i,j,k,l,m,n,o;
-			double c, ff,r;
+			double c, ff;
 		
 			// A vertical guide line is drawn after every numRigheVerticali-th bar, counting from
 			// bar 0, but never after the last bar. Integer division makes the test true only for
@@ -169,7 +169,6 @@ namespace BRIRETO
 			
 				while(e > 0)
 				{
-					r = Math.Sin(c);
 					i = f - (int)(c*intensita3D);
 					// Channels are clamped to 0..255 because Color.FromArgb throws outside that
 					// range, for example with a large intensita3D or a negative one.

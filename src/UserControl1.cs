@@ -81,7 +81,7 @@ namespace BRIRETO
         public void visualizzaGrafico()
         {
             int i;
-            float asseY, asseX, YMax, XMax;
+            float asseY, YMax, XMax;
             float startX, startY, endX, endY, tratto, yMaxVisibile;
             PointF P = new PointF();
 
